@@ -191,7 +191,7 @@ namespace ST630
 
             // The history tables need the retrieved EEPROM data. Otherwise one notice line
             // replaces the whole section.
-            if(st630.EEPROM.Status == MemoryStatus.DataRetrieved)
+            if(st630.EEPROM.Status == EepromStatus.Acquired)
             { 
                 List<List<string>> partners = new List<List<string>> ();
                 ST630EepromMap eeprom = new ST630EepromMap(st630.EEPROM);

@@ -44,15 +44,15 @@ namespace ST630
                 switch ( state )
                 {
                     case StateIndicatorValue.OK:
-                        StatusImage.Image = Resources.GreenLED;
+                        StatusImage.Image = ST630.Properties.Resources.GreenLED;
                         break;
 
                     case StateIndicatorValue.Fault:
-                        StatusImage.Image = Resources.RedLED;
+                        StatusImage.Image = ST630.Properties.Resources.RedLED;
                         break;
 
                     default:
-                        StatusImage.Image = Resources.ClearLED;
+                        StatusImage.Image = ST630.Properties.Resources.ClearLED;
                         break;
                 }
             }

@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using WiSafe2;
+
+namespace ST630
+{
+    /// <summary>
+    /// The main window: shows one unit, its identification, flags, current faults, meters and the
+    /// history kept in its EEPROM, in English or German.
+    /// </summary>
+    public partial class MainForm : TranslatedForm
+    {
+        #region Fields
+        /// <summary>
+        /// The unit shown; until one is read it is not communicating and its EEPROM not acquired.
+        /// </summary>
+        private VirtualST630 unit = new VirtualST630();
+        private TablePanelStylesHandler meterStyles;
+        #endregion //Fields
+
+        #region Initialisation
+        public MainForm()
+        {
+            InitializeComponent();
+            this.Icon = Properties.Resources.logo1;
+            meterStyles = new TablePanelStylesHandler( tableLayoutPanelMeters );
+
+            // ResourceHandler and DeviceStatusXML read Culture, so it is set before the form shows.
+            resManager = new ComponentResourceManager( typeof( MainForm ) );
+            Culture = CultureInfo.GetCultureInfo( "en" );
+            CultureChanged += new EventHandler( MainForm_CultureChanged );
+        }
+
+        /// <summary>
+        /// The unit is first shown here: translation needs Program.mainForm, which is set only
+        /// once the constructor has returned.
+        /// </summary>
+        protected override void OnLoad( EventArgs e )
+        {
+            base.OnLoad( e );
+            ShowUnit();
+        }
+        #endregion Initialisation
+
+        #region Culture handling
+        private void MainForm_CultureChanged( object sender, EventArgs e )
+        {
+            // ApplyResources puts the resource texts back on the controls, so the unit is shown again.
+            meterStyles.ResetStyles();
+            ShowUnit();
+        }
+
+        private void englishToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            Culture = CultureInfo.GetCultureInfo( "en" );
+        }
+
+        private void deutschToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            Culture = CultureInfo.GetCultureInfo( "de" );
+        }
+        #endregion Culture handling
+
+        #region Display
+        /// <summary>
+        /// Fills every control from the unit.
+        /// </summary>
+        private void ShowUnit()
+        {
+            bool communicating = unit.COMStatus == UUTComStatus.CommunicationOK;
+            CmdAlarmIdent id = unit.AlarmID;
+
+            // Identification, "?" without communication as in the printed report.
+            labelFirmwareValue.Text = communicating ? id.VersionNumber : "?";
+            labelSerialNumberValue.Text = communicating ? id.DeviceID.ToString( "X" ) : "?";
+            labelModelValue.Text = communicating ? ST630ModelDisctionary.GetModel( id.Model ) : "?";
+            communicationError.Visible = !communicating;
+
+            // The unit's flags and the EEPROM status, each as its translated name and value.
+            string flags = "";
+            string[] names = { "Calibrated", "Faulty", "OnBase", "BatteryFault", "ACFailed", "RMBatteryFault" };
+            bool[] values = communicating ?
+                new bool[] { id.Calibarted, id.Faulty, id.OnBase, id.BatteryFault, id.ACFailed, id.RMBatteryFault } : null;
+            for ( int i = 0; i < names.Length; i++ )
+            {
+                string value = communicating ? ResourceHandler.GetTranslatedString( values[i] ? "Yes" : "No" ) : "?";
+                flags += ResourceHandler.GetTranslatedString( names[i] ) + ": " + value + "\r\n";
+            }
+            flags += ResourceHandler.GetTranslatedString( "EEPROM" ) + ": " +
+                     ResourceHandler.GetTranslatedString( unit.EEPROM.Status.ToString() );
+            labelFlagsValue.Text = flags;
+
+            // Current faults.
+            stateDegradedChamber.State = FaultState( communicating, unit.DegradedChamberFault );
+            stateCorruptedCalibartion.State = FaultState( communicating, unit.CorruptedCalibartionFault );
+            stateLowBattery.State = FaultState( communicating, unit.LowBatteryFault );
+            stateHighImpedanceBattery.State = FaultState( communicating, unit.HighImpedanceBatteryFault );
+            stateTemperatureDiode.State = FaultState( communicating, unit.TemperatureDiodeFault );
+            stateThermoptek.State = FaultState( communicating, unit.ThermoptekFault );
+            stateRadioModule.State = FaultState( communicating, unit.RadioModuleFault );
+            stateRedioModuleBattery.State = FaultState( communicating, unit.RedioModuleBatteryFault );
+            stateMicrocontroller.State = FaultState( communicating, unit.MicrocontrollerFault );
+
+            // Meters.
+            if ( communicating )
+            {
+                reflectionTreshold.Value = unit.ReflectionThreshold;
+                thermoptekVoltage.Value = unit.Thermoptek;
+                IRCurrent.Value = unit.IRCurrent;
+                smokeThreshold.Value = unit.SmokeThreshold;
+                batteryVoltage.Value = unit.BatteryVoltage;
+                smokeLevel.Value = unit.SmokeLevel;
+            }
+            else
+            {
+                reflectionTreshold.Reset();
+                thermoptekVoltage.Reset();
+                IRCurrent.Reset();
+                smokeThreshold.Reset();
+                batteryVoltage.Reset();
+                smokeLevel.Reset();
+            }
+
+            ShowEepromHistory();
+        }
+
+        /// <summary>
+        /// The alarm and fault history, activations, self-tests and counters, when the EEPROM was
+        /// acquired; otherwise these stay empty.
+        /// </summary>
+        private void ShowEepromHistory()
+        {
+            dataGridViewAlarms.Rows.Clear();
+            dataGridViewFaults.Rows.Clear();
+            listBoxActivations.Items.Clear();
+            listBoxSelfTests.Items.Clear();
+            labelSelfTestCountValue.Text = "";
+            labelHoursSinceManufactureValue.Text = "";
+            labelEstimatedProductionDateValue.Text = "";
+            labelProductionDateValue.Text = "";
+            if ( unit.EEPROM.Status != EepromStatus.Acquired )
+            {
+                return;
+            }
+
+            ST630EepromMap eeprom = new ST630EepromMap( unit.EEPROM );
+            foreach ( ST630EepromALarm alarm in eeprom.Alarms() )
+            {
+                dataGridViewAlarms.Rows.Add( alarm.ToStringList( unit ).ToArray() );
+            }
+            foreach ( ST630EepromFault fault in eeprom.Faults() )
+            {
+                dataGridViewFaults.Rows.Add( fault.ToStringList( unit ).ToArray() );
+            }
+            foreach ( TimeEvent activation in eeprom.LastFiveActivationsLog() )
+            {
+                listBoxActivations.Items.Add( activation.ToStringList( unit )[0] );
+            }
+            foreach ( TimeEvent selfTest in eeprom.LastFiveSelfTests() )
+            {
+                listBoxSelfTests.Items.Add( selfTest.ToStringList( unit )[0] );
+            }
+
+            // Computed as the printed report computes them.
+            labelSelfTestCountValue.Text = eeprom.SelfTestCounter.ToString();
+            labelHoursSinceManufactureValue.Text = eeprom.HoursSinceProduction.ToString();
+            labelEstimatedProductionDateValue.Text = DateTime.Now.AddHours( -eeprom.HoursSinceProduction ).ToLongDateString();
+            labelProductionDateValue.Text = eeprom.ProductionTime.HasValue ?
+                eeprom.ProductionTime.Value.ToLongDateString() : ResourceHandler.GetTranslatedString( "Unknown" );
+        }
+
+        private static StateIndicatorValue FaultState( bool communicating, bool fault )
+        {
+            if ( !communicating )
+            {
+                return StateIndicatorValue.NotChecked;
+            }
+            return fault ? StateIndicatorValue.Fault : StateIndicatorValue.OK;
+        }
+        #endregion Display
+    }
+}
