@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO.Ports;
+using System.Windows.Forms;
 using WiSafe2;
 
 namespace ST630
@@ -18,6 +20,12 @@ namespace ST630
         /// </summary>
         private VirtualST630 unit = new VirtualST630();
         private TablePanelStylesHandler meterStyles;
+
+        /// <summary>
+        /// The time a try of one read step waits for the unit's reply, and the number of tries.
+        /// </summary>
+        private const int STAGE_TIMEOUT = 500;
+        private const int STAGE_TRIES = 3;
         #endregion //Fields
 
         #region Initialisation
@@ -62,6 +70,100 @@ namespace ST630
             Culture = CultureInfo.GetCultureInfo( "de" );
         }
         #endregion Culture handling
+
+        #region Read
+        private void readToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            Cursor = Cursors.WaitCursor;
+            string error = ReadUnit();
+            Cursor = Cursors.Default;
+            ShowUnit();
+            if ( error != null )
+            {
+                MessageBox.Show( ResourceHandler.GetTranslatedString( error ), Text, MessageBoxButtons.OK, MessageBoxIcon.Error );
+            }
+        }
+
+        /// <summary>
+        /// Reads the unit through the diagnostic cable on the port of the settings, one stage per
+        /// step. The replies arrive on the handler's reading thread, which touches no control.
+        /// </summary>
+        /// <returns>The GenericResource key of the error, or null.</returns>
+        private string ReadUnit()
+        {
+            VirtualST630 read = new VirtualST630();
+            // Until the read completes, the unit shown is not communicating.
+            unit = read;
+            string port = Properties.Settings.Default.PortName;
+            if ( Array.IndexOf( SerialPort.GetPortNames(), port ) < 0 )
+            {
+                return "COMUnableToFIndDiagnosticCable";
+            }
+
+            CommandHandler handler = new CommandHandler();
+            try
+            {
+                handler.Open( port );
+            }
+            catch ( Exception ex )
+            {
+                Logger.Write( "Unable to open " + port + ": " + ex.Message );
+                return "COMUnableToOpenConnection";
+            }
+
+            try
+            {
+                RetreiveStage stage = new RetreiveStage( new CmdStatusReq(), new CmdAlarmIdent(), STAGE_TIMEOUT, STAGE_TRIES );
+                if ( !stage.ExecuteStage( handler ) )
+                {
+                    return "FailedToAcquire";
+                }
+                read.AlarmID = (CmdAlarmIdent) stage.Response;
+                if ( !read.AlarmID.OnBase )
+                {
+                    return "DeviceNotOnBase_UnableToCommunicate";
+                }
+
+                stage = new RetreiveStage( new CmdSendOppData(), new CmdOppData(), STAGE_TIMEOUT, STAGE_TRIES );
+                if ( !stage.ExecuteStage( handler ) )
+                {
+                    return "FailedToAcquire";
+                }
+                read.OperationalData = (CmdOppData) stage.Response;
+
+                stage = new RetreiveStage( new CmdSendLiveData(), new CmdLiveData(), STAGE_TIMEOUT, STAGE_TRIES );
+                if ( !stage.ExecuteStage( handler ) )
+                {
+                    return "FailedToAcquire";
+                }
+                read.LiveData = (CmdLiveData) stage.Response;
+                handler.Send( new CmdStopLiveData() );
+
+                read.COMStatus = UUTComStatus.CommunicationOK;
+                read.reference_save_time = DateTime.Now;
+
+                // 64 reads of four bytes; a missing one leaves fewer than 64, which EEPROM marks
+                // as FailedToAcquire.
+                List<Cmd> dump = new List<Cmd>();
+                for ( int i = 0; i < 64; i++ )
+                {
+                    stage = new RetreiveStage( new CmdDoExtDigEeprom( read.AlarmID.DeviceID, read.AlarmID.Model, (byte) ( i * 4 ) ),
+                                               new CmdExtDigEepromResult(), STAGE_TIMEOUT, STAGE_TRIES );
+                    if ( !stage.ExecuteStage( handler ) )
+                    {
+                        break;
+                    }
+                    dump.Add( stage.Response );
+                }
+                read.EEPROM = new EEPROM( dump );
+                return read.EEPROM.Status == EepromStatus.FailedToAcquire ? "EEpromDownloadFailed" : null;
+            }
+            finally
+            {
+                handler.Close();
+            }
+        }
+        #endregion Read
 
         #region Display
         /// <summary>

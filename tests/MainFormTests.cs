@@ -50,7 +50,7 @@ namespace ST630.Tests
                 Assert.Equal( "Seriennummer", Find<Label>( form, "labelSerialNumber" ).Text );
                 Assert.Equal( "Alarmtyp", alarms.Columns["ColumnAlarmType"].HeaderText );
                 Assert.Contains( "EEPROM: Nicht erfasst", flags.Text );
-                Assert.Equal( "Sprache", Find<MenuStrip>( form, "menuStrip" ).Items[0].Text );
+                Assert.Equal( "Sprache", Find<MenuStrip>( form, "menuStrip" ).Items["languageToolStripMenuItem"].Text );
 
                 Click( form, "englishToolStripMenuItem" );
                 Assert.Equal( "Serial number", Find<Label>( form, "labelSerialNumber" ).Text );
