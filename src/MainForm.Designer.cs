@@ -30,6 +30,8 @@ namespace ST630
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deutschToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -123,12 +125,24 @@ namespace ST630
             // 
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.readToolStripMenuItem});
+                this.readToolStripMenuItem,
+                this.openToolStripMenuItem,
+                this.saveToolStripMenuItem});
             // 
             // readToolStripMenuItem
             // 
             this.readToolStripMenuItem.Name = "readToolStripMenuItem";
             this.readToolStripMenuItem.Click += new System.EventHandler(this.readToolStripMenuItem_Click);
+            // 
+            // openToolStripMenuItem
+            // 
+            this.openToolStripMenuItem.Name = "openToolStripMenuItem";
+            this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
+            // 
+            // saveToolStripMenuItem
+            // 
+            this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+            this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
             // 
             // languageToolStripMenuItem
             // 
@@ -275,6 +289,7 @@ namespace ST630
             this.textBoxBatchNumber.Location = new System.Drawing.Point(120, 25);
             this.textBoxBatchNumber.Name = "textBoxBatchNumber";
             this.textBoxBatchNumber.Size = new System.Drawing.Size(168, 20);
+            this.textBoxBatchNumber.TextChanged += new System.EventHandler(this.returnInfo_TextChanged);
             this.textBoxBatchNumber.TabIndex = 15;
             // 
             // labelRAN
@@ -289,6 +304,7 @@ namespace ST630
             this.textBoxRAN.Location = new System.Drawing.Point(120, 53);
             this.textBoxRAN.Name = "textBoxRAN";
             this.textBoxRAN.Size = new System.Drawing.Size(168, 20);
+            this.textBoxRAN.TextChanged += new System.EventHandler(this.returnInfo_TextChanged);
             this.textBoxRAN.TabIndex = 17;
             // 
             // textBoxComment
@@ -297,6 +313,7 @@ namespace ST630
             this.textBoxComment.Name = "textBoxComment";
             this.textBoxComment.Size = new System.Drawing.Size(276, 174);
             this.textBoxComment.Multiline = true;
+            this.textBoxComment.TextChanged += new System.EventHandler(this.returnInfo_TextChanged);
             this.textBoxComment.TabIndex = 18;
             // 
             // groupBoxFaults
@@ -704,6 +721,8 @@ namespace ST630
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deutschToolStripMenuItem;

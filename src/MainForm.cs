@@ -19,6 +19,10 @@ namespace ST630
         /// The unit shown; until one is read it is not communicating and its EEPROM not acquired.
         /// </summary>
         private VirtualST630 unit = new VirtualST630();
+        /// <summary>
+        /// The workshop's return information, kept current by the group box's text boxes.
+        /// </summary>
+        private UnitReturnInfo returnInfo = new UnitReturnInfo();
         private TablePanelStylesHandler meterStyles;
 
         /// <summary>
@@ -62,12 +66,25 @@ namespace ST630
 
         private void englishToolStripMenuItem_Click( object sender, EventArgs e )
         {
-            Culture = CultureInfo.GetCultureInfo( "en" );
+            SetCulture( "en" );
         }
 
         private void deutschToolStripMenuItem_Click( object sender, EventArgs e )
         {
-            Culture = CultureInfo.GetCultureInfo( "de" );
+            SetCulture( "de" );
+        }
+
+        /// <summary>
+        /// ApplyResources puts textBoxComment's resource text back, so the return information is
+        /// kept aside while the culture changes and shown again afterwards.
+        /// </summary>
+        private void SetCulture( string name )
+        {
+            UnitReturnInfo info = returnInfo;
+            returnInfo = new UnitReturnInfo();
+            Culture = CultureInfo.GetCultureInfo( name );
+            returnInfo = info;
+            ShowReturnInfo();
         }
         #endregion Culture handling
 
@@ -164,6 +181,62 @@ namespace ST630
             }
         }
         #endregion Read
+
+        #region Report
+        private void saveToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "XML (*.xml)|*.xml";
+            if ( dialog.ShowDialog( this ) != DialogResult.OK )
+            {
+                return;
+            }
+            try
+            {
+                // One DeviceStatusXML for each save; return_info is written only when it is valid.
+                new DeviceStatusXML( dialog.FileName ).Serialise( unit, returnInfo.Valid ? returnInfo : null );
+            }
+            catch ( Exception ex )
+            {
+                Logger.Write( "Unable to save report file: " + ex.Message );
+                MessageBox.Show( ResourceHandler.GetTranslatedString( "SaveError" ), Text, MessageBoxButtons.OK, MessageBoxIcon.Error );
+            }
+        }
+
+        private void openToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Title = ResourceHandler.GetTranslatedString( "OpenReportFileTitle" );
+            dialog.Filter = "XML (*.xml)|*.xml";
+            if ( dialog.ShowDialog( this ) != DialogResult.OK )
+            {
+                return;
+            }
+            // Deserialise reports a file that it cannot read itself.
+            new DeviceStatusXML( dialog.FileName ).Deserialise( ref unit, ref returnInfo );
+            ShowUnit();
+            ShowReturnInfo();
+        }
+
+        private void returnInfo_TextChanged( object sender, EventArgs e )
+        {
+            returnInfo.BatchNumber = textBoxBatchNumber.Text;
+            returnInfo.RAN = textBoxRAN.Text;
+            returnInfo.Comment = textBoxComment.Text;
+        }
+
+        private void ShowReturnInfo()
+        {
+            // Each assignment raises TextChanged, which reads all three boxes: the values are
+            // taken first.
+            string batchNumber = returnInfo.BatchNumber;
+            string ran = returnInfo.RAN;
+            string comment = returnInfo.Comment;
+            textBoxBatchNumber.Text = batchNumber;
+            textBoxRAN.Text = ran;
+            textBoxComment.Text = comment;
+        }
+        #endregion Report
 
         #region Display
         /// <summary>
