@@ -218,6 +218,14 @@ namespace ST630
             ShowReturnInfo();
         }
 
+        private void printToolStripMenuItem_Click( object sender, EventArgs e )
+        {
+            using ( PrintHandler printer = new PrintHandler() )
+            {
+                printer.PrintST630( unit, returnInfo );
+            }
+        }
+
         private void returnInfo_TextChanged( object sender, EventArgs e )
         {
             returnInfo.BatchNumber = textBoxBatchNumber.Text;

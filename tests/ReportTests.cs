@@ -55,8 +55,10 @@ namespace ST630.Tests
                    "</command><command>" + LIVE + "</command>" + eeprom + "</uut>" + returnInfo + "</SA_report>";
         }
 
-        [Fact]
-        public void SavedUnitOpensAgainWithItsReturnInfo()
+        /// <summary>
+        /// A unit as a read leaves it, with an acquired EEPROM.
+        /// </summary>
+        internal static VirtualST630 AcquiredUnit()
         {
             VirtualST630 unit = new VirtualST630();
             unit.AlarmID = (CmdAlarmIdent) Command( IDENT );
@@ -70,6 +72,13 @@ namespace ST630.Tests
                 dump.Add( Command( "C63C2B1A" + ( i * 4 ).ToString( "X2" ) + "0102" + i.ToString( "X2" ) + "FF" ) );
             }
             unit.EEPROM = new EEPROM( dump );
+            return unit;
+        }
+
+        [Fact]
+        public void SavedUnitOpensAgainWithItsReturnInfo()
+        {
+            VirtualST630 unit = AcquiredUnit();
             UnitReturnInfo info = new UnitReturnInfo( "B-17", "RAN-4", "Dropped in transit" );
 
             new DeviceStatusXML( path ).Serialise( unit, info.Valid ? info : null );
