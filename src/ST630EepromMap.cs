@@ -58,11 +58,12 @@ namespace ST630
             }
 
             List<TimeEvent> fault_times = GetTimes( FAULT_TIME_INDEX, 10 );
+            int eeprom_index = -1;
             foreach ( TimeEvent ev in fault_times )
             {
-                // The entry's position in the list picks its fault code, two bytes per entry from
-                // FAULT_INDEX. Example: the third entry reads 0x75 + 4 = 0x79.
-                int eeprom_index = fault_times.IndexOf( ev );
+                // The entry's EEPROM slot, past the empty ones, picks its fault code, two bytes per
+                // slot from FAULT_INDEX. Example: the third slot reads 0x75 + 4 = 0x79.
+                do { eeprom_index++; } while ( GetInteger( FAULT_TIME_INDEX + TIME_SIZE * eeprom_index, TIME_SIZE ) <= 0 );
                 int fault = GetInteger( FAULT_INDEX + FAULT_TYPE_SIZE * eeprom_index, FAULT_TYPE_SIZE );
 
                 faults.Add( new ST630EepromFault( ev.Hours, HoursSinceProduction, fault ) );
@@ -77,9 +78,11 @@ namespace ST630
         {
             List<ST630EepromALarm> alarms = new List<ST630EepromALarm>();
             List<TimeEvent> time_points = GetTimes( ALARM_TIME_INDEX, 10 );
+            int eeprom_index = -1;
             foreach ( TimeEvent ev in time_points )
             {
-                int eeprom_index = time_points.IndexOf( ev );
+                // The entry's EEPROM slot, past the empty ones, picks its source and type.
+                do { eeprom_index++; } while ( GetInteger( ALARM_TIME_INDEX + TIME_SIZE * eeprom_index, TIME_SIZE ) <= 0 );
                 int source = GetInteger( ALARM_REMOTE_INDEX + REMOTE_SOURCE_SIZE * eeprom_index, REMOTE_SOURCE_SIZE );
                 
                 // Reverses the three bytes, e.g. 0x123456 becomes 0x563412, giving the big-endian

@@ -45,6 +45,14 @@ namespace ST630.Tests
             Assert.Equal( "Smoke alarms", local[0] );
             Assert.Equal( "Local", local[1] );
             Assert.Equal( "123456", alarms[1].ToStringList( unit )[1] );
+
+            // An empty first slot: the filled second slot keeps its own source and type.
+            Put( image, 0x31, 0x00, 0x00, 0x00 );
+            Put( image, 0xAF, 0x82, 0x81 );
+            alarms = Map( image ).Alarms();
+            Assert.Single( alarms );
+            Assert.Equal( 0, alarms[0].Source );
+            Assert.Equal( WiSafe2.AlarmTypes.SmokeAlarms, alarms[0].AlarmType );
         }
 
         [Fact]
@@ -64,6 +72,11 @@ namespace ST630.Tests
             Assert.Equal( (int) ST630Fault.LowBattery, faults[0].Fault );
             Assert.Equal( (int) ST630Fault.DegradedChamber, faults[1].Fault );
             Assert.Null( map.ProductionTime );
+
+            // An empty first slot: the filled second slot keeps its own fault code.
+            Put( image, 0x75, 0x10, 0x00, 0x04, 0x00 );
+            Put( image, 0x89, 0x00, 0x00, 0x00, 0xD0, 0x07, 0x00 );
+            Assert.Equal( (int) ST630Fault.LowBattery, Map( image ).Faults()[1].Fault );
 
             Put( image, 189, 0x00, 0x00, 0x01 );
             Assert.Equal( new DateTime( 2000, 1, 2, 1, 0, 0 ), Map( image ).ProductionTime );
