@@ -55,7 +55,7 @@ namespace ST630
             if ( parent.GetType() == typeof( MenuStrip ) )
             {
                 MenuStrip menuStrip = (MenuStrip) parent;
-                foreach ( ToolStripMenuItem tsmi in menuStrip.Items )
+                foreach ( ToolStripItem tsmi in menuStrip.Items )
                 {
                     ApplyResources( tsmi, culture );
                 }

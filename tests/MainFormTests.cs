@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +23,7 @@ namespace ST630.Tests
         internal static void Click( MainForm form, string item )
         {
             // Mono's Items.Find does not look into drop-down items.
-            foreach ( ToolStripMenuItem menu in Find<MenuStrip>( form, "menuStrip" ).Items )
+            foreach ( ToolStripMenuItem menu in Find<MenuStrip>( form, "menuStrip" ).Items.OfType<ToolStripMenuItem>() )
             {
                 ToolStripItem found = menu.DropDownItems[item];
                 if ( found != null )
@@ -45,6 +46,8 @@ namespace ST630.Tests
                 Assert.Equal( "Alarm type", alarms.Columns["ColumnAlarmType"].HeaderText );
                 Assert.Contains( "EEPROM: Not acquired", flags.Text );
                 Assert.Equal( "?", Find<Label>( form, "labelModelValue" ).Text );
+                // A top-level separator is no menu item; the switch must pass over it.
+                Find<MenuStrip>( form, "menuStrip" ).Items.Insert( 0, new ToolStripSeparator() );
 
                 Click( form, "deutschToolStripMenuItem" );
                 Assert.Equal( "Seriennummer", Find<Label>( form, "labelSerialNumber" ).Text );
