@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using WiSafe2;
@@ -87,6 +88,21 @@ namespace ST630.Tests
             handler.ClearBuffer();
             handler.Receive( new byte[] { 71 }, 1 );
             Assert.IsType<CmdNACK>( received[2] );
+        }
+
+        [MethodImpl( MethodImplOptions.NoInlining )]
+        private static Cmd CopyOfAnAck()
+        {
+            return new Cmd( new CmdACK() );
+        }
+
+        [Fact]
+        public void ACopyKeepsItsBytesWhenTheOriginalIsFinalized()
+        {
+            Cmd copy = CopyOfAnAck();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal( new byte[] { 70 }, copy.GetByteCommand() );
         }
     }
 }

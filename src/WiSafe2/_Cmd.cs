@@ -27,9 +27,9 @@ namespace WiSafe2
          */
         public Cmd( Cmd rhs )
         {
-            // Both objects share one byte list, so ReCreate on either one changes the bytes seen
-            // by both.
-            this.raw_command = rhs.raw_command;
+            // The copy gets a byte list of its own, so ReCreate or the finalizer of either one
+            // leaves the other's bytes alone.
+            this.raw_command = new List<byte>( rhs.raw_command );
             this.is_valid = rhs.is_valid;
             this.expected_length = rhs.expected_length;
         }
