@@ -107,6 +107,7 @@ namespace ST630
                 {
                     unitLabel.Text = value.ToString();
                 }
+                unitLabel.Text = (unitLabel.Text + " " + unitSuffix).TrimEnd();
                 // This maps the reading onto the 0..100 scale, so MinValue and MaxValue must
                 // differ. Example: min 2, max 4, value 3 gives (100 / 2) * 1 = 50. Results outside
                 // 0..100 are limited only by the needle clamp in OnPaint.
@@ -133,14 +134,16 @@ namespace ST630
             Single resizeFactorx = ((Single)contWidth / 325);
             if (meterType == MeterIndicatorType.Digital)
             {
-                Pen bgPen = new Pen(new LinearGradientBrush(new Point(0, 10), new Point(this.Width, 10), Color.FromArgb(255, 255, 255, 255), Color.FromArgb(255, 0, 0, 255)));
+                LinearGradientBrush gradient = new LinearGradientBrush(new Point(0, 10), new Point(this.Width, 10), Color.FromArgb(255, 255, 255, 255), Color.FromArgb(255, 0, 0, 255));
+                Pen bgPen = new Pen(gradient);
                 // This uses integer arithmetic: a 200-wide control gives 8000 / 325 = 24.
                 bgPen.Width = 40 * contWidth / 325;
                 // The bounding box 10,75,300,300 gives centre (160,225) and radius 150. Start -150
                 // with sweep 120 covers the upper third of the circle, symmetric about the
                 // vertical.
                 e.Graphics.DrawArc(bgPen, 10 * resizeFactorx, 75 * resizeFactorx, 300 * resizeFactorx, 300 * resizeFactorx, -150, 120);
-                bgPen.CustomEndCap = new AdjustableArrowCap(4, 8);
+                AdjustableArrowCap arrow = new AdjustableArrowCap(4, 8);
+                bgPen.CustomEndCap = arrow;
                 bgPen.Color = Color.Black;
                 bgPen.Width = 4 * contWidth / 325;
                 Int32 lineLenght = 148;
@@ -165,6 +168,8 @@ namespace ST630
                 // The start y subtracts 15 unscaled units, so the needle base offset does not
                 // follow the resize factor.
                 e.Graphics.DrawLine(bgPen, (160 * resizeFactorx), (225 * resizeFactorx) - 15, (160 + x1Portion) * resizeFactorx, (225 - y1Portion) * resizeFactorx);
+                arrow.Dispose();
+                gradient.Dispose();
                 bgPen.Dispose();
             }
             else
