@@ -67,6 +67,7 @@ namespace ST630
             PrintDialog pDialog = new PrintDialog();
             pDialog.Document = document;
             DialogResult result = pDialog.ShowDialog();
+            pDialog.Dispose();
 
             // Cancelling the dialog prints nothing.
             if (result == DialogResult.OK)
@@ -108,10 +109,12 @@ namespace ST630
              * Initial page.
              */
             GraphicsUnit units = GraphicsUnit.Pixel;
-            RectangleF componentSize = ST630.Properties.Resources.logo.GetBounds(ref units);
+            Image logo = ST630.Properties.Resources.logo;
+            RectangleF componentSize = logo.GetBounds(ref units);
             // The logo goes at fixed page coordinates, ignoring the margins. The source rectangle
             // is the whole image.
-            g.DrawImage(ST630.Properties.Resources.logo, new RectangleF(new Point(720, 40), new Size(60, 60)), componentSize, GraphicsUnit.Pixel);
+            g.DrawImage(logo, new RectangleF(new Point(720, 40), new Size(60, 60)), componentSize, GraphicsUnit.Pixel);
+            logo.Dispose();
             y = PrintMainHeaderText(ST630.ResourceHandler.GetTranslatedString("PrintReportHeader"), rowPadding, y);
             rowPadding += padding;
             
@@ -445,6 +448,7 @@ namespace ST630
                 g.DrawString(value[i], boldFont, Brushes.Black, x, height);
             }
             height += boldFont.Height;
+            boldFont.Dispose();
             return height;
         }
 
@@ -479,6 +483,7 @@ namespace ST630
                 // One blank row is left below a non-empty table.
                 height += font.Height;
             }
+            font.Dispose();
             return height;
         }
 
