@@ -36,7 +36,7 @@ namespace ST630
                     // as one attempt.
                     using (StreamWriter sw = new StreamWriter(path, true, Encoding.Default))
                     {
-                        sw.WriteLine("[" + lt.ToString("MM/dd/yyyy hh:mm:ss.fff") + "] " + s);
+                        sw.WriteLine("[" + lt.ToString("MM/dd/yyyy HH:mm:ss.fff") + "] " + s);
                         sw.Close();
                     }
                     /* Using ugly way to exit the loop - Seting the retry count so it will exit next try.

@@ -91,25 +91,31 @@ namespace ST630
              * Uses the retreivement handler to send the command.
              * Uses a stopwatch to wait for certain time for the retreive stage is compleated.
              */ 
-            while (rcount > 0 && compleated == false)
+            try
             {
-                // Every attempt clears the buffer and resends the entry command.
-                handler.ClearBuffer();
-                handler.Send(entry_command);
-                sw.Restart();
-                // This polls every millisecond. The worst case is about retry_count times the
-                // timeout, e.g. 3 × 500 ms = 1.5 s.
-                while (sw.ElapsedMilliseconds < stage_timeout && compleated == false)
+                while (rcount > 0 && compleated == false)
                 {
-                    Thread.Sleep(1);
+                    // Every attempt clears the buffer and resends the entry command.
+                    handler.ClearBuffer();
+                    handler.Send(entry_command);
+                    sw.Restart();
+                    // This polls every millisecond. The worst case is about retry_count times the
+                    // timeout, e.g. 3 × 500 ms = 1.5 s.
+                    while (sw.ElapsedMilliseconds < stage_timeout && compleated == false)
+                    {
+                        Thread.Sleep(1);
+                    }
+                    sw.Stop();
+                    rcount--;
                 }
-                sw.Stop();
-                rcount--;
             }
-            /**
-             * Unscuscibes the handler, reported as memory leak.
-             */
-            handler.CommandReceivedEvent -= new CommandReceived(this.CommandReceivedHandler);
+            finally
+            {
+                /**
+                 * Unscuscibes the handler, reported as memory leak, also when sending throws.
+                 */
+                handler.CommandReceivedEvent -= new CommandReceived(this.CommandReceivedHandler);
+            }
             // compleated is never reset, so calling ExecuteStage again after a success returns
             // true without sending.
             return compleated;
