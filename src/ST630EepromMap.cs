@@ -104,10 +104,10 @@ namespace ST630
 
         public List<TimeEvent> LastFiveSelfTests()
         {
-            List<TimeEvent> fault_times = GetTimes( SELF_TEST_TIME_INDEX, 5 );
+            List<TimeEvent> self_tests = GetTimes( SELF_TEST_TIME_INDEX, 5 );
 
-            fault_times.Sort( delegate( TimeEvent a, TimeEvent b ) { return a.Hours.CompareTo( b.Hours ); } );
-            return fault_times;
+            self_tests.Sort( delegate( TimeEvent a, TimeEvent b ) { return a.Hours.CompareTo( b.Hours ); } );
+            return self_tests;
         }
 
         public List<TimeEvent> LastFiveActivationsLog()
@@ -178,11 +178,11 @@ namespace ST630
             List<TimeEvent> list = new List<TimeEvent>();
             for ( int i = 0; i < count; i++ )
             {
-                int fault_save_time = GetInteger( start_address + TIME_SIZE * i, TIME_SIZE );
-                if ( fault_save_time > 0 )
+                int save_time = GetInteger( start_address + TIME_SIZE * i, TIME_SIZE );
+                if ( save_time > 0 )
                 {
                     list.Add(
-                        new TimeEvent( fault_save_time, HoursSinceProduction ) );
+                        new TimeEvent( save_time, HoursSinceProduction ) );
                 }
             }
 
