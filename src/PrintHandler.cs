@@ -196,47 +196,47 @@ namespace ST630
             // replaces the whole section.
             if(st630.EEPROM.Status == EepromStatus.Acquired)
             { 
-                List<List<string>> partners = new List<List<string>> ();
+                List<List<string>> rows = new List<List<string>> ();
                 ST630EepromMap eeprom = new ST630EepromMap(st630.EEPROM);
                 foreach (ST630EepromALarm alarm in eeprom.Alarms())
                 {
-                    partners.Add(alarm.ToStringList(st630));
+                    rows.Add(alarm.ToStringList(st630));
                 }
                 y = PrintHeaderText(ST630.ResourceHandler.GetTranslatedString("AlarmHistory"), rowPadding, y);
-                if (partners.Count > 0)
+                if (rows.Count > 0)
                 {
                     List<string> alarmHeader = ST630.ResourceHandler.AlarmTableHeader();
                     // The table spans the full margin width, split evenly among the header
                     // columns.
                     y = PrintTableHeader(new PointF(rowPadding, y), e.MarginBounds.Width, alarmHeader, g);
-                    y = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width, partners, g);
+                    y = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width, rows, g);
                 }
                 else
                 {
                     y = PrintNormalText(ST630.ResourceHandler.GetTranslatedString("Empty"), rowPadding, y);
                 }
 
-                partners.Clear();
+                rows.Clear();
                 foreach (ST630EepromFault fault in eeprom.Faults())
                 {
-                    partners.Add(fault.ToStringList(st630));
+                    rows.Add(fault.ToStringList(st630));
                 }
                 y = PrintHeaderText(ST630.ResourceHandler.GetTranslatedString("FaultHistory"), rowPadding, y);
-                if (partners.Count > 0)
+                if (rows.Count > 0)
                 {
                     List<string> faultHeader = ST630.ResourceHandler.FaultTableHeader();
                     y = PrintTableHeader(new PointF(rowPadding, y), e.MarginBounds.Width, faultHeader, g);
-                    y = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width, partners, g);
+                    y = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width, rows, g);
                 }
                 else
                 {
                     y = PrintNormalText(ST630.ResourceHandler.GetTranslatedString("Empty"), rowPadding, y);
                 }
 
-                partners.Clear();
+                rows.Clear();
                 foreach (TimeEvent activation in eeprom.LastFiveActivationsLog())
                 {
-                    partners.Add(activation.ToStringList(st630));
+                    rows.Add(activation.ToStringList(st630));
                 }
                 // Activations and self tests print side by side from the same startY, each half
                 // the margin width minus 10.
@@ -244,24 +244,24 @@ namespace ST630
                 float y1 = 0;
                 float y2 = 0;
                 y = PrintHeaderText(ST630.ResourceHandler.GetTranslatedString("Activations"), rowPadding, startY);
-                if (partners.Count > 0)
+                if (rows.Count > 0)
                 {
-                    y1 = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width / 2 - 10, partners, g);
+                    y1 = PrintTable(new PointF(rowPadding, y), e.MarginBounds.Width / 2 - 10, rows, g);
                 }
                 else
                 {
                     y1 = PrintNormalText(ST630.ResourceHandler.GetTranslatedString("Empty"), rowPadding, y);
                 }
 
-                partners.Clear();
+                rows.Clear();
                 foreach (TimeEvent selTest in eeprom.LastFiveSelfTests())
                 {
-                    partners.Add(selTest.ToStringList(st630));
+                    rows.Add(selTest.ToStringList(st630));
                 }
                 y = PrintHeaderText(ST630.ResourceHandler.GetTranslatedString("SelfTests"), rowPadding + e.MarginBounds.Width / 2, startY);
-                if (partners.Count > 0)
+                if (rows.Count > 0)
                 {
-                    y2 = PrintTable(new PointF(rowPadding + e.MarginBounds.Width / 2, y), e.MarginBounds.Width / 2 - 10, partners, g);
+                    y2 = PrintTable(new PointF(rowPadding + e.MarginBounds.Width / 2, y), e.MarginBounds.Width / 2 - 10, rows, g);
                 }
                 else
                 {
@@ -288,8 +288,7 @@ namespace ST630
                 }
                 else
                 {
-                    DateTime dt = eeprom.ProductionTime.Value;
-                    pd = dt.ToLongDateString();
+                    pd = eeprom.ProductionTime.Value.ToLongDateString();
                 }
                 variables.Add(new PrintedText("labelProductionDate.Text", pd, g));
                 
