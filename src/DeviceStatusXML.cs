@@ -44,8 +44,7 @@ namespace ST630
 
         private Cmd ConvertCommand(XmlNode node)
         {
-            String Code = node.InnerText;
-            Cmd cmd = CommandFactory.Get(HEXStringtoBytes(Code));
+            Cmd cmd = CommandFactory.Get(HEXStringtoBytes(node.InnerText));
             if (!cmd.Valid) cmd = null;
             return cmd;
         }

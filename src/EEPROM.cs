@@ -61,8 +61,7 @@ namespace ST630
          */
         private List<byte> ConvertCMDtoEEPROM(List<Cmd> commands)
         {
-            List<byte> eeprom = null;
-            eeprom = new List<byte>();
+            List<byte> eeprom = new List<byte>();
 
             foreach (CmdExtDigEepromResult entry in commands)
             {

@@ -96,12 +96,12 @@ namespace ST630
                 if (Tag.ToString() == "BV")
                 {
                     value /= 1000;
-                    unitLabel.Text = ( (float)value).ToString("F2");
+                    unitLabel.Text = value.ToString("F2");
                 }
                 else if (Tag.ToString() == "TV")
                 {
                     value /= 1000;
-                    unitLabel.Text = ((float)value).ToString("F2");
+                    unitLabel.Text = value.ToString("F2");
                 }
                 else
                 {
@@ -126,7 +126,6 @@ namespace ST630
             // drawing.
             base.OnPaintBackground(e);
             int contWidth = this.Width;
-            int contHeight = this.Height;
             Single degreeValue;
 
             // All geometry is laid out for a 325-unit-wide control and scaled by this factor.

@@ -43,13 +43,9 @@ namespace ST630
         /// </summary>
         public DateTime Time()
         {
-            DateTime now = dt;
-            DateTime manufacture =
-                TimeZoneInfo.ConvertTime( 
-                    TimeZoneInfo.ConvertTime( now, TimeZoneInfo.Local, china_time_zone ).AddHours( -(hours_since_manufacture - total_hours) ),
-                    china_time_zone, TimeZoneInfo.Local );
-
-            return manufacture;
+            return TimeZoneInfo.ConvertTime(
+                TimeZoneInfo.ConvertTime( dt, TimeZoneInfo.Local, china_time_zone ).AddHours( -(hours_since_manufacture - total_hours) ),
+                china_time_zone, TimeZoneInfo.Local );
         }
 
         public int Hours

@@ -92,7 +92,6 @@ namespace ST630
                     // with the culture passed in.
                     Thread.CurrentThread.CurrentCulture = value;
                     ApplyResources( this, value );
-                    culture = null;
                     culture = value;
                     // Raised after resources are applied and the field updated, so handlers
                     // already see the new Culture.
