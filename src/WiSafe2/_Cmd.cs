@@ -242,7 +242,7 @@ namespace WiSafe2
             {
                 // Byte 7 holds one flag per bit, with bits 0 to 5 read by these properties. Bits 6
                 // and 7 are not read.
-                return (raw_command[7] & 0x01) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.Calibarted ) > 0;
             }
         }
 
@@ -254,7 +254,7 @@ namespace WiSafe2
         {
             get
             {
-                return ( raw_command[7] & 0x02 ) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.Faulty ) > 0;
             }
         }
 
@@ -266,7 +266,7 @@ namespace WiSafe2
         {
             get
             {
-                return ( raw_command[7] & 0x04 ) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.OnBase ) > 0;
             }
         }
 
@@ -278,7 +278,7 @@ namespace WiSafe2
         {
             get
             {
-                return ( raw_command[7] & 0x08 ) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.BatteryFault ) > 0;
             }
         }
 
@@ -290,7 +290,7 @@ namespace WiSafe2
         {
             get
             {
-                return ( raw_command[7] & 0x10 ) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.ACFailed ) > 0;
             }
         }
 
@@ -302,7 +302,7 @@ namespace WiSafe2
         {
             get
             {
-                return ( raw_command[7] & 0x20 ) > 0;
+                return ( raw_command[7] & (int) AlarmIdentFlags.RMBatteryFault ) > 0;
             }
         }
     }
