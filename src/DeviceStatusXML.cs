@@ -173,11 +173,11 @@ namespace ST630
                 {
                     // A missing attribute counts as a communication error.
                     UUTComStatus comStatus = UUTComStatus.CommunicationError;
-                    XmlAttribute comStatus_attribute = xml_uut.Attributes["ComStatus"];
-                    if (comStatus_attribute != null)
+                    XmlAttribute status_attribute = xml_uut.Attributes["ComStatus"];
+                    if (status_attribute != null)
                     {
                         // An unknown name throws here, and the file is treated as unreadable.
-                        comStatus = (UUTComStatus)Enum.Parse(typeof(UUTComStatus), comStatus_attribute.Value);
+                        comStatus = (UUTComStatus)Enum.Parse(typeof(UUTComStatus), status_attribute.Value);
                     }
                     uut.COMStatus = comStatus;
 
@@ -212,14 +212,14 @@ namespace ST630
                         XmlNode xml_eeprom = document.SelectSingleNode("SA_report/uut/eeprom");
                         if (xml_eeprom != null)
                         {//the eeprom is parsed from the file
-                            comStatus_attribute = xml_eeprom.Attributes["Status"];
-                            if (comStatus_attribute != null)
+                            status_attribute = xml_eeprom.Attributes["Status"];
+                            if (status_attribute != null)
                             {
                                 // The old EEPROM object is replaced before parsing. If the status
                                 // attribute cannot be parsed, the EEPROM is left as this
                                 // NotAcquired object.
                                 uut.EEPROM = new EEPROM(EepromStatus.NotAcquired);
-                                EepromStatus eeprom_status = (EepromStatus)Enum.Parse(typeof(EepromStatus), comStatus_attribute.Value);
+                                EepromStatus eeprom_status = (EepromStatus)Enum.Parse(typeof(EepromStatus), status_attribute.Value);
                                 // Enum.Parse also accepts numeric strings such as "99", so this
                                 // check rejects values that name no member.
                                 if (Enum.IsDefined(typeof(EepromStatus), eeprom_status))

@@ -20,9 +20,9 @@ namespace ST630
             // The timestamp is taken once, so every retry writes the same time.
             DateTime lt = DateTime.Now;
             int retry_count = 0;
-            string dict_path = Application.UserAppDataPath + "\\Debug";
+            string dir_path = Application.UserAppDataPath + "\\Debug";
             // There is one file per calendar day, and every run on that day appends to it.
-            string path = dict_path + "\\" + DateTime.Now.ToString("MM.dd")+ ".txt";
+            string path = dir_path + "\\" + DateTime.Now.ToString("MM.dd")+ ".txt";
             /* Hack: Using the retry count. Spamming might overload some PC's,causing beep when not writing the file.
                      This issue is in relly anoing, so used a workaround - free the PC and retry.
             */
@@ -30,8 +30,8 @@ namespace ST630
             {
                 try
                 {
-                    if (!Directory.Exists(dict_path))
-                        Directory.CreateDirectory(dict_path);
+                    if (!Directory.Exists(dir_path))
+                        Directory.CreateDirectory(dir_path);
                     // The file opens in append mode. Any IO failure jumps to the catch and counts
                     // as one attempt.
                     using (StreamWriter sw = new StreamWriter(path, true, Encoding.Default))
